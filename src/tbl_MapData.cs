@@ -1,0 +1,12 @@
+namespace EDMs
+{
+    /// <summary>
+    /// Named map data stored as one text value.
+    /// </summary>
+    public class tbl_MapData
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Data { get; set; }
+    }
+}
