@@ -1,0 +1,7 @@
+namespace EDMs
+{
+    public partial class tbl_MainMenus
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EDMs
+{
+    public partial class tbl_MenuCategories
+    {
+        public int Id { get; set; }
+    }
+}
