@@ -8,7 +8,9 @@ namespace EDMs
     /// <summary>
     /// Registers the SQLite provider that stands in for the database server. Entity Framework finds
     /// this class beside DashboardAppDataEntities, so a caller needs only the connection string:
-    /// on .NET the provider factories are not read from the application config.
+    /// on .NET the provider factories are not read from the application config. The connection
+    /// string and the model name System.Data.SQLite.EF6; the connections that it makes name their
+    /// factory System.Data.SQLite, so both names are registered.
     /// </summary>
     public class DashboardAppDataConfiguration : DbConfiguration
     {
