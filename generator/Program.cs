@@ -71,12 +71,14 @@ namespace EDMs.ModelGenerator
                 var type = ssdl.Elements(s + "EntityType")
                     .Single(t => (string)t.Attribute("Name") == ((string)set.Attribute("EntityType")).Split('.').Last());
                 var keys = type.Element(s + "Key").Elements(s + "PropertyRef").Select(k => (string)k.Attribute("Name")).ToList();
+                var rowId = keys.Count == 1 && type.Elements(s + "Property")
+                    .Any(p => (string)p.Attribute("Name") == keys[0] && (string)p.Attribute("StoreGeneratedPattern") == "Identity");
                 var columns = type.Elements(s + "Property").Select(p =>
-                    (string)p.Attribute("StoreGeneratedPattern") == "Identity" && keys.Count == 1
+                    rowId && (string)p.Attribute("Name") == keys[0]
                         ? $"\"{p.Attribute("Name").Value}\" integer PRIMARY KEY AUTOINCREMENT"
                         : $"\"{p.Attribute("Name").Value}\" {p.Attribute("Type").Value}" + ((string)p.Attribute("Nullable") == "false" ? " NOT NULL" : ""))
                     .ToList();
-                if (!columns.Any(c => c.EndsWith("AUTOINCREMENT")))
+                if (!rowId)
                 {
                     columns.Add("PRIMARY KEY (" + string.Join(", ", keys.Select(k => $"\"{k}\"")) + ")");
                 }
