@@ -61,12 +61,21 @@ namespace EDMs.ModelGenerator
         /// <summary>
         /// One CREATE TABLE for each store entity set of the SSDL, join tables included. A single
         /// store-generated key becomes SQLite's INTEGER PRIMARY KEY, so that it takes the row id.
+        /// Each association of the SSDL becomes a foreign key on its dependent table, which deletes
+        /// the dependent rows where the SSDL says the store cascades; a connection enforces them
+        /// when its connection string says "foreign keys=True".
         /// </summary>
         private static string Schema(XElement ssdl)
         {
             XNamespace s = ssdl.Name.Namespace;
+            var container = ssdl.Element(s + "EntityContainer");
+            string Table(string name)
+            {
+                var set = container.Elements(s + "EntitySet").Single(x => (string)x.Attribute("Name") == name);
+                return (string)set.Attribute("Table") ?? name;
+            }
             var sql = new StringBuilder();
-            foreach (var set in ssdl.Element(s + "EntityContainer").Elements(s + "EntitySet"))
+            foreach (var set in container.Elements(s + "EntitySet"))
             {
                 var type = ssdl.Elements(s + "EntityType")
                     .Single(t => (string)t.Attribute("Name") == ((string)set.Attribute("EntityType")).Split('.').Last());
@@ -82,7 +91,22 @@ namespace EDMs.ModelGenerator
                 {
                     columns.Add("PRIMARY KEY (" + string.Join(", ", keys.Select(k => $"\"{k}\"")) + ")");
                 }
-                sql.AppendLine($"CREATE TABLE \"{(string)set.Attribute("Table") ?? (string)set.Attribute("Name")}\" (");
+                foreach (var link in container.Elements(s + "AssociationSet"))
+                {
+                    var association = ssdl.Elements(s + "Association")
+                        .Single(a => (string)a.Attribute("Name") == ((string)link.Attribute("Association")).Split('.').Last());
+                    var principal = association.Element(s + "ReferentialConstraint").Element(s + "Principal");
+                    var dependent = association.Element(s + "ReferentialConstraint").Element(s + "Dependent");
+                    string Set(XElement role) => (string)link.Elements(s + "End").Single(x => (string)x.Attribute("Role") == (string)role.Attribute("Role")).Attribute("EntitySet");
+                    string Columns(XElement role) => string.Join(", ", role.Elements(s + "PropertyRef").Select(k => $"\"{(string)k.Attribute("Name")}\""));
+                    if (Set(dependent) == (string)set.Attribute("Name"))
+                    {
+                        var onDelete = association.Elements(s + "End").Single(x => (string)x.Attribute("Role") == (string)principal.Attribute("Role")).Element(s + "OnDelete");
+                        columns.Add($"FOREIGN KEY ({Columns(dependent)}) REFERENCES \"{Table(Set(principal))}\" ({Columns(principal)})"
+                            + ((string)onDelete?.Attribute("Action") == "Cascade" ? " ON DELETE CASCADE" : ""));
+                    }
+                }
+                sql.AppendLine($"CREATE TABLE \"{Table((string)set.Attribute("Name"))}\" (");
                 sql.AppendLine("    " + string.Join(",\n    ", columns));
                 sql.AppendLine(");");
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Entity;
 using System.Linq;
 using Xunit;
 
@@ -62,6 +63,15 @@ namespace EDMs.Tests
                 Assert.Equal("v1", Assert.Single(comment.security_Users.tbl_Versions).Content);
                 Assert.Equal(new byte[] { 9 }, db.tbl_ReportTemplates.Single().Data);
                 Assert.Equal("hi", db.tbl_UserComments.Single(c => c.ObjectId == 5).Message);
+            }
+
+            using (var db = new DashboardAppDataEntities())
+            {
+                // The alerts are not loaded: the database deletes them with their chart.
+                db.tbl_Charts.Remove(db.tbl_Charts.Include(c => c.tbl_Comments).Single());
+                db.SaveChanges();
+                Assert.Empty(db.tbl_Alerts);
+                Assert.All(db.tbl_Comments, c => Assert.Null(c.ChartId));
             }
         }
     }
