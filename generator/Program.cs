@@ -74,6 +74,7 @@ namespace EDMs.ModelGenerator
                 var set = container.Elements(s + "EntitySet").Single(x => (string)x.Attribute("Name") == name);
                 return (string)set.Attribute("Table") ?? name;
             }
+            string Columns(XElement refs) => string.Join(", ", refs.Elements(s + "PropertyRef").Select(k => $"\"{(string)k.Attribute("Name")}\""));
             var sql = new StringBuilder();
             foreach (var set in container.Elements(s + "EntitySet"))
             {
@@ -89,7 +90,7 @@ namespace EDMs.ModelGenerator
                     .ToList();
                 if (!rowId)
                 {
-                    columns.Add("PRIMARY KEY (" + string.Join(", ", keys.Select(k => $"\"{k}\"")) + ")");
+                    columns.Add($"PRIMARY KEY ({Columns(type.Element(s + "Key"))})");
                 }
                 foreach (var link in container.Elements(s + "AssociationSet"))
                 {
@@ -98,7 +99,6 @@ namespace EDMs.ModelGenerator
                     var principal = association.Element(s + "ReferentialConstraint").Element(s + "Principal");
                     var dependent = association.Element(s + "ReferentialConstraint").Element(s + "Dependent");
                     string Set(XElement role) => (string)link.Elements(s + "End").Single(x => (string)x.Attribute("Role") == (string)role.Attribute("Role")).Attribute("EntitySet");
-                    string Columns(XElement role) => string.Join(", ", role.Elements(s + "PropertyRef").Select(k => $"\"{(string)k.Attribute("Name")}\""));
                     if (Set(dependent) == (string)set.Attribute("Name"))
                     {
                         var onDelete = association.Elements(s + "End").Single(x => (string)x.Attribute("Role") == (string)principal.Attribute("Role")).Element(s + "OnDelete");
