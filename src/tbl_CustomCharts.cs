@@ -6,7 +6,7 @@ namespace EDMs
     /// Entity for a custom chart; nullable category, edit and insert fields may be empty on rows,
     /// so callers must handle null.
     /// </summary>
-    public class tbl_CustomCharts
+    public partial class tbl_CustomCharts
     {
         public int Id { get; set; }
         public string Name { get; set; }

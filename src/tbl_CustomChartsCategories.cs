@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace EDMs
 {
-    public class tbl_CustomChartsCategories
+    public partial class tbl_CustomChartsCategories
     {
         /// <summary>
         /// Starting with an empty set lets callers add charts before the entity is loaded or saved.

@@ -7,7 +7,7 @@ namespace EDMs
     /// Data source entity, the parent of caches, comments, calculated tables and columns,
     /// partitions and charts.
     /// </summary>
-    public class tbl_DataSources
+    public partial class tbl_DataSources
     {
         /// <summary>
         /// Every child collection starts empty so navigation code can add or enumerate without a

@@ -4,7 +4,7 @@ namespace EDMs
     /// One join condition between two data sources, grouped under a meta row by
     /// DatasourceInterRelationMetaId.
     /// </summary>
-    public class tbl_DatasourceInterRelation
+    public partial class tbl_DatasourceInterRelation
     {
         public long Id { get; set; }
         /// <summary>

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Named group of data source relations, optionally placed in a package.
     /// </summary>
-    public class tbl_DatasourceInterRelationMeta
+    public partial class tbl_DatasourceInterRelationMeta
     {
         public long Id { get; set; }
         public string Name { get; set; }

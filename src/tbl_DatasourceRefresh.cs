@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Refresh request record for a data source; FinishDate stays null until the refresh ends.
     /// </summary>
-    public class tbl_DatasourceRefresh
+    public partial class tbl_DatasourceRefresh
     {
         public long Id { get; set; }
         public Nullable<int> DatasourceId { get; set; }

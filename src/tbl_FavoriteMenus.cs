@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Per-user favourite menu; MenuId has no navigation here, so the menu is looked up by id.
     /// </summary>
-    public class tbl_FavoriteMenus
+    public partial class tbl_FavoriteMenus
     {
         public int Id { get; set; }
         public int MenuId { get; set; }

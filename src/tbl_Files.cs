@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Stored file with its bytes held inline in Data; Size is nullable and may be absent.
     /// </summary>
-    public class tbl_Files
+    public partial class tbl_Files
     {
         public int Id { get; set; }
         public string Username { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Saved copy of a form model; Parent can link a backup to an earlier one.
     /// </summary>
-    public class tbl_FormBackups
+    public partial class tbl_FormBackups
     {
         public long Id { get; set; }
         public Nullable<long> Parent { get; set; }

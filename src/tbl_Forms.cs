@@ -6,7 +6,7 @@ namespace EDMs
     /// <summary>
     /// Form definition that can be attached to menus through tbl_Menu_Form.
     /// </summary>
-    public class tbl_Forms
+    public partial class tbl_Forms
     {
         /// <summary>
         /// Empty set so menu links can be added to a new form directly.

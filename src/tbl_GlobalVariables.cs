@@ -6,7 +6,7 @@ namespace EDMs
     /// Named variable with a default and current value; Scope and ValuesType are stored as plain
     /// numbers.
     /// </summary>
-    public class tbl_GlobalVariables
+    public partial class tbl_GlobalVariables
     {
         public long Id { get; set; }
         public string Name { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// One interval fetch run for a data source, with the From and To bounds stored as text.
     /// </summary>
-    public class tbl_IntervalFetchHistory
+    public partial class tbl_IntervalFetchHistory
     {
         public int Id { get; set; }
         public int DatasourceId { get; set; }

@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// Single text field holding license content, keyed by a long Id.
     /// </summary>
-    public class tbl_License
+    public partial class tbl_License
     {
         public long Id { get; set; }
         public string License { get; set; }

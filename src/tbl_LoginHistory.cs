@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Login attempt record keyed by username, not a user id, so it can record unknown users.
     /// </summary>
-    public class tbl_LoginHistory
+    public partial class tbl_LoginHistory
     {
         public int Id { get; set; }
         public Nullable<System.DateTime> Date { get; set; }

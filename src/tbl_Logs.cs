@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Audit log entry; date and time of day are kept in separate nullable columns.
     /// </summary>
-    public class tbl_Logs
+    public partial class tbl_Logs
     {
         public int Id { get; set; }
         public string Username { get; set; }

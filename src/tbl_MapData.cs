@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// Named map data stored as one text value.
     /// </summary>
-    public class tbl_MapData
+    public partial class tbl_MapData
     {
         public int Id { get; set; }
         public string Name { get; set; }

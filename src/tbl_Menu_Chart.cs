@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// Link row joining a menu to a chart by MenuId and ChartId.
     /// </summary>
-    public class tbl_Menu_Chart
+    public partial class tbl_Menu_Chart
     {
         public int Id { get; set; }
         public int MenuId { get; set; }

@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// Link row joining a menu to a form.
     /// </summary>
-    public class tbl_Menu_Form
+    public partial class tbl_Menu_Form
     {
         public int Id { get; set; }
         public int MenuId { get; set; }

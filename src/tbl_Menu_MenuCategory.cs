@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// Link row placing a menu in a category with its own Order value.
     /// </summary>
-    public class tbl_Menu_MenuCategory
+    public partial class tbl_Menu_MenuCategory
     {
         public int Id { get; set; }
         public int Order { get; set; }

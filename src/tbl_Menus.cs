@@ -6,7 +6,7 @@ namespace EDMs
     /// <summary>
     /// Menu item, parent of dashboards and chart, form and category links.
     /// </summary>
-    public class tbl_Menus
+    public partial class tbl_Menus
     {
         /// <summary>
         /// All link collections start empty so a new menu can be wired up before saving.

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Per-user recently opened menu with the time it was opened.
     /// </summary>
-    public class tbl_MostRecentMenus
+    public partial class tbl_MostRecentMenus
     {
         public int Id { get; set; }
         public int MenuId { get; set; }

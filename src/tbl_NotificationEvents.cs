@@ -6,7 +6,7 @@ namespace EDMs
     /// <summary>
     /// Notification rule for an object, with alert and event types held in separate child tables.
     /// </summary>
-    public class tbl_NotificationEvents
+    public partial class tbl_NotificationEvents
     {
         /// <summary>
         /// Child type sets and recipient role and user sets start empty so rules can be built up in

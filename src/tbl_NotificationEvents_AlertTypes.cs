@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// One alert type for a notification event; no Id property is declared.
     /// </summary>
-    public class tbl_NotificationEvents_AlertTypes
+    public partial class tbl_NotificationEvents_AlertTypes
     {
         public int NotificationEventId { get; set; }
         public int AlertType { get; set; }

@@ -3,7 +3,7 @@ namespace EDMs
     /// <summary>
     /// One event type for a notification event; no Id property is declared.
     /// </summary>
-    public class tbl_NotificationEvents_EventsTypes
+    public partial class tbl_NotificationEvents_EventsTypes
     {
         public int NotificationEventId { get; set; }
         public int EventType { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Notification delivered to one user about a chart and menu; Readed marks it read.
     /// </summary>
-    public class tbl_Notifications
+    public partial class tbl_Notifications
     {
         public int Id { get; set; }
         public System.DateTime DateTime { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Calculated column on a data source, defined by Formula of type FormulaType.
     /// </summary>
-    public class tbl_OlapCalculatedColumn
+    public partial class tbl_OlapCalculatedColumn
     {
         public int Id { get; set; }
         /// <summary>

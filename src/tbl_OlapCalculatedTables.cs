@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Calculated table on a data source, with owner and creation date.
     /// </summary>
-    public class tbl_OlapCalculatedTables
+    public partial class tbl_OlapCalculatedTables
     {
         public int Id { get; set; }
         /// <summary>

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Online session row per user token, with last login and last activity times.
     /// </summary>
-    public class tbl_OnlineUsers
+    public partial class tbl_OnlineUsers
     {
         public int UserId { get; set; }
         public Nullable<System.DateTime> LastLogin { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Package folder; Parent allows nesting and Trash marks soft removal.
     /// </summary>
-    public class tbl_Packages
+    public partial class tbl_Packages
     {
         public int Id { get; set; }
         public string Name { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Refresh state of one partition of a data source, identified by data source and index.
     /// </summary>
-    public class tbl_Partitions
+    public partial class tbl_Partitions
     {
         public long DataSourceId { get; set; }
         public int PartitionIndex { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Published dashboard link for a menu, optionally run as another system user.
     /// </summary>
-    public class tbl_PublishDashboard
+    public partial class tbl_PublishDashboard
     {
         public int Id { get; set; }
         public int MenuId { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Published form link, optionally run as another system user.
     /// </summary>
-    public class tbl_PublishForm
+    public partial class tbl_PublishForm
     {
         public int Id { get; set; }
         public int FormId { get; set; }

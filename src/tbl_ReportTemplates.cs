@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Report template file stored as bytes, owned by a user and optionally bound to an object.
     /// </summary>
-    public class tbl_ReportTemplates
+    public partial class tbl_ReportTemplates
     {
         public long Id { get; set; }
         public Nullable<int> Scope { get; set; }

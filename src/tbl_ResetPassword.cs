@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Password reset record for a user with its request date.
     /// </summary>
-    public class tbl_ResetPassword
+    public partial class tbl_ResetPassword
     {
         public int Id { get; set; }
         public Nullable<System.DateTime> Date { get; set; }

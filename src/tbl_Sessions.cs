@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Stored session model with type and signature; UserId is long here.
     /// </summary>
-    public class tbl_Sessions
+    public partial class tbl_Sessions
     {
         public long Id { get; set; }
         public System.DateTime Date { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// System settings row holding mail, SMS, brand, logos and JSON properties.
     /// </summary>
-    public class tbl_Settings
+    public partial class tbl_Settings
     {
         public int Id { get; set; }
         public string Mail { get; set; }

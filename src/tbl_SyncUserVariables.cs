@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Maps a data source username column and value column to a user variable.
     /// </summary>
-    public class tbl_SyncUserVariables
+    public partial class tbl_SyncUserVariables
     {
         public int Id { get; set; }
         public int DatasourceId { get; set; }

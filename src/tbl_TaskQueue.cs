@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Queued task with a processing flag and unique Guid.
     /// </summary>
-    public class tbl_TaskQueue
+    public partial class tbl_TaskQueue
     {
         public int Id { get; set; }
         public string TaskData { get; set; }

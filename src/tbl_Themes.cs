@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Saved theme, optionally tied to a user.
     /// </summary>
-    public class tbl_Themes
+    public partial class tbl_Themes
     {
         public int Id { get; set; }
         public string Name { get; set; }

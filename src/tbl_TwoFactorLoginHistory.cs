@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Two-factor login attempt for a user, with result and client details.
     /// </summary>
-    public class tbl_TwoFactorLoginHistory
+    public partial class tbl_TwoFactorLoginHistory
     {
         public int Id { get; set; }
         public Nullable<System.DateTime> Date { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Two-factor verification request, holding code, token and their timestamps.
     /// </summary>
-    public class tbl_TwoFactorVerify
+    public partial class tbl_TwoFactorVerify
     {
         public long Id { get; set; }
         public Nullable<System.Guid> RequestId { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Comment on an object by scope and id; ReplayId points to the comment replied to.
     /// </summary>
-    public class tbl_UserComments
+    public partial class tbl_UserComments
     {
         public long Id { get; set; }
         public Nullable<int> Scope { get; set; }

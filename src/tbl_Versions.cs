@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Change record for an object, with action, user and content.
     /// </summary>
-    public class tbl_Versions
+    public partial class tbl_Versions
     {
         public int Id { get; set; }
         public int Type { get; set; }

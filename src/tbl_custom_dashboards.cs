@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Dashboard layout for a menu, optionally tied to a user; Id is long, unlike menu ids.
     /// </summary>
-    public class tbl_custom_dashboards
+    public partial class tbl_custom_dashboards
     {
         public long Id { get; set; }
         public Nullable<System.DateTime> EditDate { get; set; }

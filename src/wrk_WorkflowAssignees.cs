@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Workflow instance assignee with the seen time and action taken.
     /// </summary>
-    public class wrk_WorkflowAssignees
+    public partial class wrk_WorkflowAssignees
     {
         public long Id { get; set; }
         public Nullable<int> UserId { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Workflow initiator entry, set by user or by role.
     /// </summary>
-    public class wrk_WorkflowInitiators
+    public partial class wrk_WorkflowInitiators
     {
         public long Id { get; set; }
         public Nullable<long> ProcessId { get; set; }

@@ -8,7 +8,7 @@ namespace EDMs
     /// transition copies State, StateName and StateType into the Prev fields before overwriting
     /// them.
     /// </summary>
-    public class wrk_WorkflowInstances
+    public partial class wrk_WorkflowInstances
     {
         public wrk_WorkflowInstances()
         {

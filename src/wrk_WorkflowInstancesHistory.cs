@@ -2,7 +2,7 @@ namespace EDMs
 {
     using System;
     
-    public class wrk_WorkflowInstancesHistory
+    public partial class wrk_WorkflowInstancesHistory
     {
         public long Id { get; set; }
         public Nullable<System.DateTime> CreateDateTime { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Display name for one step, keyed by TaskId within a process.
     /// </summary>
-    public class wrk_WorkflowStateNames
+    public partial class wrk_WorkflowStateNames
     {
         public long Id { get; set; }
         public Nullable<long> ProcessId { get; set; }

@@ -5,7 +5,7 @@ namespace EDMs
     /// <summary>
     /// Maps a step of a process to a role; several rows may share one TaskId.
     /// </summary>
-    public class wrk_WorkflowTaskRoles
+    public partial class wrk_WorkflowTaskRoles
     {
         public long Id { get; set; }
         public Nullable<long> ProcessId { get; set; }

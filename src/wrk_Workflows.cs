@@ -7,7 +7,7 @@ namespace EDMs
     /// Process definition; instances, step names and initiators hang off it through the collections
     /// below.
     /// </summary>
-    public class wrk_Workflows
+    public partial class wrk_Workflows
     {
         public wrk_Workflows()
         {
